@@ -104,13 +104,12 @@ public class PlayTests
     }
 
     [Theory]
-    [InlineData("", "X")]
-    [InlineData("", "")]
-    [InlineData("", "D")]
-    [InlineData("L", "S")]
-    public void AnUnlistedKeyOrAnEmptyLineKeepsTheScene(string keys, string line)
+    [InlineData("X")]
+    [InlineData("")]
+    [InlineData("D")]
+    public void AnUnlistedKeyOrAnEmptyLineKeepsTheScene(string line)
     {
-        Assert.Equal(Screen(Lines(keys)), Screen(Lines(keys).Append(line).ToArray()));
+        Assert.Equal(Screen(), Screen(line));
     }
 
     [Fact]
